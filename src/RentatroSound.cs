@@ -1,0 +1,23 @@
+using System;
+
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Neither Update nor Main does anything here.
+/// </summary>
+[System.Serializable]
+public class RentatroSound : MonoBehaviour
+{
+    public RentatroSound ()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}
