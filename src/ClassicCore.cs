@@ -291,6 +291,12 @@ public class ClassicCore : MonoBehaviour
                 curPlay = 0;
                 queuePlayed = 0;
                 soundQueue = compQueue;
+
+                // The replay is the computer's, so it neither takes presses nor counts as played.
+                if (compQueue != string.Empty)
+                {
+                    compControl = 1;
+                }
             }
         }
     }
