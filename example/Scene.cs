@@ -11,7 +11,7 @@ using UnityEngine;
 /// </summary>
 public class Scene
 {
-    public const float FrameStep = 0.02f;
+    private const float FrameStep = 0.02f;
 
     public readonly List<GameObject> objects = new List<GameObject>();
 
