@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 
 using UnityEngine;
@@ -38,10 +37,8 @@ public class JobTests : Play
     [Fact]
     public void StoreLinksOpenTheirAddresses()
     {
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
         Touch("Says RemoveAds", "Says MoreGames");
-        string[] opened = output.ToString().Split('\n').Where(line => line.StartsWith("opens ")).ToArray();
+        string[] opened = printed.Where(line => line.StartsWith("opens ")).ToArray();
         Assert.Equal(2, opened.Length);
         Assert.Contains("viewSoftware", opened[0]);
         Assert.EndsWith("gamestudio.example/iphone.htm", opened[1]);

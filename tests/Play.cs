@@ -20,6 +20,11 @@ public abstract class Play : IDisposable
 
     private readonly TextWriter console = Console.Out;
 
+    /// <summary>
+    /// The lines the program printed for the last touch.
+    /// </summary>
+    protected string[] printed;
+
     protected Play()
     {
         PlayerPrefs.FilePath = Path.GetTempFileName();
@@ -57,9 +62,9 @@ public abstract class Play : IDisposable
             Assert.True(scene.Touch(words[0], words[1]), touch);
         }
         scene.Settle();
-        string[] lines = output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+        printed = output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
         output.GetStringBuilder().Clear();
-        return lines.Where(line => line.StartsWith("plays ")).Select(line => line.Substring(6)).ToArray();
+        return printed.Where(line => line.StartsWith("plays ")).Select(line => line.Substring(6)).ToArray();
     }
 
     protected T Script<T>(string name) where T : Component => scene.Find(name).GetComponent<T>();
@@ -69,9 +74,9 @@ public abstract class Play : IDisposable
     protected float Z(string name) => scene.Find(name).transform.localPosition.z;
 
     /// <summary>
-    /// Answers what the computer just played in a memory game, keeping the last keys' order.
+    /// Answers what the computer just played in a memory game, keeping the last keys' order; a key's
+    /// clip is named after its touch.
     /// </summary>
     protected string[] Answer(string game, string[] played, int keys) =>
-        Touch(played.Where(clip => clip.StartsWith(game + " Button")).TakeLast(keys)
-            .Select(clip => game + " " + clip.Substring(game.Length + 1)).ToArray());
+        Touch(played.Where(clip => clip.StartsWith(game + " Button")).TakeLast(keys).ToArray());
 }
