@@ -274,6 +274,7 @@ public class ClassicCore : MonoBehaviour
         {
             if (succeeded == 1)
             {
+                succeeded = 0;
                 queuePlayed = 0;
                 gameLost = 0;
                 soundQueue = string.Empty;
@@ -290,6 +291,7 @@ public class ClassicCore : MonoBehaviour
             {
                 curPlay = 0;
                 queuePlayed = 0;
+                playerQueue = string.Empty;
                 soundQueue = compQueue;
 
                 // The replay is the computer's, so it neither takes presses nor counts as played.

@@ -45,7 +45,7 @@ public class RuleTests : Play
     }
 
     [Fact]
-    public void PressesWhileTheComputerPlaysAreIgnoredAndAReplayIsNotCounted()
+    public void PressesWhileTheComputerPlaysAreIgnoredAndAReplayIsNotCountedAndAsksForTheWholePattern()
     {
         Touch("Auto SwitchClas");
         string[] played = Touch("Classic newPattern", "Classic Button01", "Classic Button02");
@@ -54,6 +54,13 @@ public class RuleTests : Play
         Assert.Equal(played, Touch("Classic NextPattern", "Classic Button01"));
         Answer("Classic", played, 1);
         Assert.Equal("1", Text("Classic current"));
+
+        // A second NextPattern replays the longer pattern; after it the whole pattern is answered anew.
+        played = Touch("Classic NextPattern");
+        Assert.Equal(played, Touch("Classic NextPattern"));
+        Touch(played[0]);
+        Answer("Classic", Touch("Classic NextPattern"), 2);
+        Assert.Equal("2", Text("Classic current"));
     }
 
     [Fact]
