@@ -17,8 +17,8 @@ public class SoundBoard : MonoBehaviour {
     [SerializeField] public string soundQueue = "";
     
     /// <summary>
-    /// Index into the split queue of the tone being played. It returns to 0 only when the queue
-    /// finishes.
+    /// Index into the split queue of the tone being played. It returns to 0 when the queue
+    /// finishes or a pattern is recalled.
     /// </summary>
     [SerializeField] private int curPlay = 0;
     
@@ -519,18 +519,24 @@ public class SoundBoard : MonoBehaviour {
 	/* Recall ONE */
 	public void RecallPatternOne() {
 		// Replaces the queue, and playback begins on the next Update. PlayerPrefs returns an empty
-		// string for a missing key, so nothing plays.
+		// string for a missing key, so nothing plays. It starts from its first tone, also mid-queue.
 		soundQueue = PlayerPrefs.GetString("PatternOne");
+		curPlay = 0;
+		donePlayed = 0;
 	}
 	
 	/* Recall TWO */
 	public void RecallPatternTwo() {
 		soundQueue = PlayerPrefs.GetString("PatternTwo");
+		curPlay = 0;
+		donePlayed = 0;
 	}
 	
 	/* Recall THREE */
 	public void RecallPatternThree() {
 		soundQueue = PlayerPrefs.GetString("PatternThree");
+		curPlay = 0;
+		donePlayed = 0;
 	}
 	/* BUTTON 19 - Fm3 */
 	public void Button19() {

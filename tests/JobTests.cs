@@ -64,6 +64,15 @@ public class JobTests : Play
 
         Restart();
         Assert.Equal(new[] { "Board Button05", "Board Button54" }, Touch("Board RecallPatternTwo"));
+
+        // Recalled while the third of three keys sounds, the pattern still plays from its start.
+        Assert.True(scene.Touch("Board", "Button01") && scene.Touch("Board", "Button02") && scene.Touch("Board", "Button03"));
+        for (int frame = 0; frame < 70; frame++)
+        {
+            scene.Frame();
+        }
+        Assert.Equal(new[] { "Board Button01", "Board Button02", "Board Button03", "Board Button05", "Board Button54" },
+            Touch("Board RecallPatternTwo"));
     }
 
     [Fact]
