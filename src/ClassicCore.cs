@@ -97,8 +97,7 @@ public class ClassicCore : MonoBehaviour
             // The switch keeps the last key when the entry does not match, so the empty trailing
             // entry never clears curKey.
             string playKey = soundList[curPlay];
-            var playKey_switch = playKey;
-            switch (playKey_switch)
+            switch (playKey)
             {
                 case "0":
                     curKey = soundSource[0];
@@ -238,28 +237,24 @@ public class ClassicCore : MonoBehaviour
             playerQueue = string.Empty;
             compControl = 1;
 
-            compQueue = ((UnityEngine.Random.Range(0, 4) + ",") ?? "");
+            compQueue = UnityEngine.Random.Range(0, 4) + ",";
 
             soundQueue = compQueue;
 
             curPlay = 0;
 
-            var goBelow = -40;
-
             // Moves the start button to z of -40, which hides it for the whole round.
-            Vector3 goRide = startButton.transform.localPosition;
-            goRide.z = goBelow;
+            Vector3 startPosition = startButton.transform.localPosition;
+            startPosition.z = -40;
 
-            startButton.transform.localPosition = goRide;
+            startButton.transform.localPosition = startPosition;
 
             if (autoNext == 0)
             {
-                var bringUp = 0;
+                Vector3 nextPosition = nextButton.transform.localPosition;
+                nextPosition.z = 0;
 
-                Vector3 okRide = nextButton.transform.localPosition;
-                okRide.z = bringUp;
-
-                nextButton.transform.localPosition = okRide;
+                nextButton.transform.localPosition = nextPosition;
             }
         }
     }
@@ -281,7 +276,7 @@ public class ClassicCore : MonoBehaviour
                 playerQueue = string.Empty;
                 compControl = 1;
 
-                compQueue = ((compQueue + (UnityEngine.Random.Range(0, 4) + ",")) ?? "");
+                compQueue = compQueue + UnityEngine.Random.Range(0, 4) + ",";
 
                 soundQueue = compQueue;
 
@@ -326,20 +321,17 @@ public class ClassicCore : MonoBehaviour
 
                 succeeded = 0;
 
-                float okRide = zPos;
-                Vector3 okRide2 = startButton.transform.localPosition;
-                okRide2.z = okRide;
+                Vector3 startPosition = startButton.transform.localPosition;
+                startPosition.z = zPos;
 
-                startButton.transform.localPosition = okRide2;
+                startButton.transform.localPosition = startPosition;
 
                 if (autoNext == 0)
                 {
-                    var goHere = -40;
+                    Vector3 nextPosition = nextButton.transform.localPosition;
+                    nextPosition.z = -40;
 
-                    Vector3 goHere2 = nextButton.transform.localPosition;
-                    goHere2.z = goHere;
-
-                    nextButton.transform.localPosition = goHere2;
+                    nextButton.transform.localPosition = nextPosition;
                 }
 
                 checkedTone = 0;

@@ -77,8 +77,7 @@ public class GameCore : MonoBehaviour
         {
             var soundList = soundQueue.Split(',');
             string playKey = soundList[curPlay];
-            var playKey_switch = playKey;
-            switch (playKey_switch)
+            switch (playKey)
             {
                 case "0":
                     curKey = soundSource[0];
@@ -278,23 +277,19 @@ public class GameCore : MonoBehaviour
 
             // The start button is not read for its home z here; zPos is never set in this class,
             // so it stays 0.
-            compQueue = ((UnityEngine.Random.Range(0, 8) + ",") ?? "");
+            compQueue = UnityEngine.Random.Range(0, 8) + ",";
 
-            var goBelow = -40;
+            Vector3 startPosition = startButton.transform.localPosition;
+            startPosition.z = -40;
 
-            Vector3 goRide = startButton.transform.localPosition;
-            goRide.z = goBelow;
-
-            startButton.transform.localPosition = goRide;
+            startButton.transform.localPosition = startPosition;
 
             if (autoNext == 0)
             {
-                var bringUp = 0;
+                Vector3 nextPosition = nextButton.transform.localPosition;
+                nextPosition.z = 0;
 
-                Vector3 okRide = nextButton.transform.localPosition;
-                okRide.z = bringUp;
-
-                nextButton.transform.localPosition = okRide;
+                nextButton.transform.localPosition = nextPosition;
             }
 
             soundQueue = compQueue;
@@ -319,7 +314,7 @@ public class GameCore : MonoBehaviour
             compControl = 1;
 
             // Adds one random key, so the pattern grows by one each round.
-            compQueue = ((compQueue + (UnityEngine.Random.Range(0, 8) + ",")) ?? "");
+            compQueue = compQueue + UnityEngine.Random.Range(0, 8) + ",";
 
             soundQueue = compQueue;
 
@@ -352,20 +347,17 @@ public class GameCore : MonoBehaviour
 
                 // Puts the start button at zPos, which is 0 in this class because nothing assigns
                 // it.
-                float okRide = zPos;
-                Vector3 okRide2 = startButton.transform.localPosition;
-                okRide2.z = okRide;
+                Vector3 startPosition = startButton.transform.localPosition;
+                startPosition.z = zPos;
 
-                startButton.transform.localPosition = okRide2;
+                startButton.transform.localPosition = startPosition;
 
                 if (autoNext == 0)
                 {
-                    var goHere = -40;
+                    Vector3 nextPosition = nextButton.transform.localPosition;
+                    nextPosition.z = -40;
 
-                    Vector3 goHere2 = nextButton.transform.localPosition;
-                    goHere2.z = goHere;
-
-                    nextButton.transform.localPosition = goHere2;
+                    nextButton.transform.localPosition = nextPosition;
                 }
 
                 checkedTone = 0;

@@ -14,10 +14,8 @@ public class NoZMove : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        var zPos = 0;
-
         Vector3 noZ = transform.localPosition;
-        noZ.z = zPos;
+        noZ.z = 0;
 
         transform.localPosition = noZ;
     }
