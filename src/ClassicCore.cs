@@ -1,8 +1,6 @@
 using System;
 
 using UnityEngine;
-using UnityScript.Lang;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Four-key mode. Computer and player sequences are comma-terminated strings such as "2,0,3,", so

@@ -1,9 +1,6 @@
 using System;
 
 using UnityEngine;
-using UnityScript.Lang;
-
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Eight-key mode. It works like ClassicCore, but uses keys 0 to 7 and saves its score under

@@ -1,9 +1,6 @@
 using System;
 
 using UnityEngine;
-using UnityScript.Lang;
-
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class RandomSoundPlayer : MonoBehaviour

@@ -1,7 +1,6 @@
 using System;
 
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Neither Update nor Main does anything here.

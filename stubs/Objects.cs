@@ -107,18 +107,3 @@ namespace UnityEngine
         public Color GetColor(string name) => colors.TryGetValue(name, out Color color) ? color : default;
     }
 }
-
-// The scripts' `using UnityScript.Lang;` and `using Boo.Lang.Runtime;` lines need these namespaces.
-namespace UnityScript.Lang
-{
-    internal static class Namespace
-    {
-    }
-}
-
-namespace Boo.Lang.Runtime
-{
-    internal static class Namespace
-    {
-    }
-}
