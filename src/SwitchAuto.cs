@@ -14,9 +14,9 @@ public class SwitchAuto : MonoBehaviour {
 
 	string noVar = "No";
 	
-	 private GameCore tarObject;
+	 private GameCore saysCore;
 	 
-	 private ClassicCore tarCObject;
+	 private ClassicCore clasCore;
 	 
 	/* Says stuff variables */
 	[SerializeField] public TextMesh saysText;
@@ -47,26 +47,26 @@ public class SwitchAuto : MonoBehaviour {
 	
 
 		/* Get auto values from cores */
-		tarObject = saysScript.GetComponent(typeof(GameCore)) as GameCore;
-		tarCObject = clasScript.GetComponent(typeof(ClassicCore)) as ClassicCore;
+		saysCore = saysScript.GetComponent(typeof(GameCore)) as GameCore;
+		clasCore = clasScript.GetComponent(typeof(ClassicCore)) as ClassicCore;
 		
 		/* Make sure we intialize with our stable values */
-		tarObject.autoNext = saysPref;
-		tarCObject.autoNext = clasPref;
+		saysCore.autoNext = saysPref;
+		clasCore.autoNext = clasPref;
 	}
 
 	/* UPDATE FUNCTION */
 	void Update () {
 		/* For each core, check to see if our autoNext is toggled and changed the display. */
-		if (tarObject.autoNext == 1) {
+		if (saysCore.autoNext == 1) {
 			saysText.text = yesVar;
-		} else if (tarObject.autoNext == 0) {
+		} else if (saysCore.autoNext == 0) {
 			saysText.text = noVar;
 		}
 				
-		if (tarCObject.autoNext == 1) {
+		if (clasCore.autoNext == 1) {
 			clasText.text = yesVar;
-		} else if (tarCObject.autoNext == 0) {
+		} else if (clasCore.autoNext == 0) {
 			clasText.text = noVar;
 		}
 	}
@@ -74,14 +74,14 @@ public class SwitchAuto : MonoBehaviour {
 	/* SwitchSays() Function */
 	public void SwitchSays() {
 		// Only 0 and 1 toggle. Any other value is left as is and is not saved.
-		if (tarObject.autoNext == 1) {
-			 tarObject.autoNext = 0;
+		if (saysCore.autoNext == 1) {
+			 saysCore.autoNext = 0;
 			 /* Save the changes to our preferences */
 			 PlayerPrefs.SetInt("saysAuto", 0);
 			 
 			 }
-			 else if(tarObject.autoNext == 0){
-				 tarObject.autoNext = 1;
+			 else if(saysCore.autoNext == 0){
+				 saysCore.autoNext = 1;
 				 /* Save the changes to our preferences */
 			     PlayerPrefs.SetInt("saysAuto", 1);
 			 }
@@ -90,13 +90,13 @@ public class SwitchAuto : MonoBehaviour {
 	/* SwitchClas() Function */
 	public void SwitchClas() {
 		// Same toggle for the classic core, saved under its own key.
-		if (tarCObject.autoNext == 1) {
-			 tarCObject.autoNext = 0;
+		if (clasCore.autoNext == 1) {
+			 clasCore.autoNext = 0;
 			 /* Save the changes to our preferences */
 		     PlayerPrefs.SetInt("clasAuto", 0);
 			 }
-			 else if(tarCObject.autoNext == 0){
-				 tarCObject.autoNext = 1;
+			 else if(clasCore.autoNext == 0){
+				 clasCore.autoNext = 1;
 				 /* Save the changes to our preferences */
 			     PlayerPrefs.SetInt("clasAuto", 1);
 			 }
